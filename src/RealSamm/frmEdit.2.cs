@@ -7,7 +7,7 @@ namespace RealSamm
     /// <summary>
     /// frmEdit の概括の説明です。
     /// </summary>
-    public class frmEdit : System.Windows.Forms.Form
+    public class frmEdit2 : System.Windows.Forms.Form
     {
         /// <summary>
         /// Public so the caller can set unit text and read coordinates back; values typed here are
@@ -45,7 +45,7 @@ namespace RealSamm
         /// </summary>
         private System.ComponentModel.Container components = null;
 
-        public frmEdit()
+        public frmEdit2()
         {
             //
             // Windows フォーム デザイナ サポートに必要です。

@@ -8,7 +8,7 @@ namespace RealSamm
 	/// <summary>
 	/// frmMisc の概括の説明です。
 	/// </summary>
-	public class frmMisc : System.Windows.Forms.Form
+	public class frmMisc2 : System.Windows.Forms.Form
 	{
         /// <summary>
         /// Public so the caller can fill and read the fields; frequencies are in the caller's
@@ -38,7 +38,7 @@ namespace RealSamm
         /// </summary>
         private System.ComponentModel.Container components = null;
 
-		public frmMisc()
+		public frmMisc2()
 		{
 			//
 			// Windows フォーム デザイナ サポートに必要です。
