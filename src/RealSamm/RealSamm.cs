@@ -207,6 +207,7 @@ namespace RealSamm
 			fileHistory.add(menuHistory3);
 			fileHistory.add(menuHistory4);
 			fileHistory.add(menuHistory5);
+			fileHistory.showMenu();
 
 			// Set from the command line in Main before the form is built.
 			if(FileName != "")
@@ -1587,8 +1588,8 @@ namespace RealSamm
 					delimiter[0] = ',';
 					str = buf.Split(delimiter);
 					IGround = (str[0]=="1")?true:false;
-					// The ground height is read without unit conversion in this format.
-					ZGround = Convert.ToDouble(str[1]);
+					// Millimetres to metres, like the other lengths of this format.
+					ZGround = Convert.ToDouble(str[1])*1.0E-3;
 
 					Radius = Convert.ToDouble(reader.ReadLine())*1.0E-3;
 					NEdiv = Convert.ToInt32(reader.ReadLine());

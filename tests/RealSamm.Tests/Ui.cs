@@ -4,6 +4,8 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RealSamm.Tests
 {
     // Drives the main form through its own private members, as its menus and buttons do.
@@ -13,10 +15,25 @@ namespace RealSamm.Tests
         public readonly global::RealSamm.RealSamm Form;
         public readonly List<string> Shown = new List<string>();
 
-        public Ui(string file = "")
+        // A clean start has no RealSamm.env and RealSamm.hst next to the program.
+        public Ui(string file = "", bool clean = true)
         {
+            if (clean)
+            {
+                File.Delete(Beside("RealSamm.env"));
+                File.Delete(Beside("RealSamm.hst"));
+            }
             typeof(global::RealSamm.RealSamm).GetField("FileName", All).SetValue(null, file);
+            timer.Interval = 50;
+            timer.Tick += Tick;
             Form = new global::RealSamm.RealSamm();
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public static string Beside(string name)
+        {
+            return Path.Combine(Application.StartupPath, name);
         }
 
         public static string Example
@@ -26,7 +43,7 @@ namespace RealSamm.Tests
 
         public static string Dir
         {
-            get { return Path.GetDirectoryName(typeof(Ui).Assembly.Location); }
+            get { return Path.GetDirectoryName(new Uri(typeof(Ui).Assembly.CodeBase).LocalPath); }
         }
 
         public object Call(string name, params object[] args)
@@ -63,6 +80,17 @@ namespace RealSamm.Tests
             return (T)o.GetType().GetField(name, All).GetValue(o);
         }
 
+        // A field of wire i (the form's Wire class is internal).
+        public T W<T>(int i, string name)
+        {
+            return Get<T>(Get<Array>("Wire").GetValue(i), name);
+        }
+
+        public double W(int i, string name, int k = -1)
+        {
+            return k < 0 ? W<double>(i, name) : W<double[]>(i, name)[k];
+        }
+
         public global::RealSamm.MOM Mom
         {
             get { return Get<global::RealSamm.MOM>("mom"); }
@@ -76,29 +104,33 @@ namespace RealSamm.Tests
         }
 
         // Answers the next modal dialogs or message boxes in turn: each handler gets the form,
-        // fills it and returns the result that closes it.
+        // fills it and returns the result that closes it; any further one is answered OK.
         public void Answer(params Func<Form, DialogResult>[] handlers)
         {
-            Queue<Func<Form, DialogResult>> q = new Queue<Func<Form, DialogResult>>(handlers);
-            Timer t = new Timer();
-            t.Interval = 50;
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (f == Form || !f.Visible || !f.Modal) continue;
-                    Shown.Add(f.Text + "|" + Texts(f));
-                    f.DialogResult = q.Count > 0 ? q.Dequeue()(f) : DialogResult.OK;
-                    break;
-                }
-                if (q.Count == 0) t.Stop();
-            };
-            t.Start();
+            foreach (Func<Form, DialogResult> h in handlers) queue.Enqueue(h);
+            timer.Start();
         }
 
+        readonly Queue<Func<Form, DialogResult>> queue = new Queue<Func<Form, DialogResult>>();
+        readonly Timer timer = new Timer();
+
+        void Tick(object sender, EventArgs e)
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f == Form || !f.Visible || !f.Modal || f.DialogResult != DialogResult.None) continue;
+                Shown.Add(f.Text + "|" + Texts(f));
+                f.DialogResult = queue.Count > 0 ? queue.Dequeue()(f) : DialogResult.OK;
+                break;
+            }
+        }
+
+        // The texts of a dialog's controls, and the message of a message box.
         static string Texts(Control c)
         {
             string s = "";
+            foreach (FieldInfo fi in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (fi.FieldType == typeof(string) && fi.DeclaringType == c.GetType()) s += fi.GetValue(c) + "|";
             foreach (Control k in c.Controls) s += k.Text + "|" + Texts(k);
             return s;
         }
@@ -115,7 +147,9 @@ namespace RealSamm.Tests
 
         public void Dispose()
         {
+            timer.Start();
             Form.Dispose();
+            timer.Dispose();
         }
     }
 }
