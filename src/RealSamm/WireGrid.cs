@@ -113,7 +113,6 @@ namespace RealSamm
         void Matrix(int type, int ifreq, double[][] bmx)
         {
             double wn = this.Wavn[ifreq];
-            double[] img = new double[3];
             double re = 0.0, im = 0.0;
 
             for (int m = 0; m < this.NElement; m++)
@@ -209,8 +208,7 @@ namespace RealSamm
                         continue;
                     }
                     // Voltage as in RHS: amplitude and phase in degrees.
-                    Complex v = new Complex(this.Element[e].feed[0] * Math.Cos(this.Element[e].feed[1] * DTOR),
-                        this.Element[e].feed[0] * Math.Sin(this.Element[e].feed[1] * DTOR));
+                    Complex v = Complex.Rmul(this.Element[e].feed[0], Complex.Exp(this.Element[e].feed[1] * DTOR));
                     Complex c = this.Current[i * this.NElement + e];
                     Complex z = Complex.Div(v, c);
                     this.Rin[p, i] = z.r;
