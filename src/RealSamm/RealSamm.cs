@@ -192,6 +192,7 @@ namespace RealSamm
 			// Windows フォーム デザイナ サポートに必要です
 			//
 			InitializeComponent();
+			AutoScale = false;
 
 			// Settings are read before the history and the command-line file, so a restored window
 			// size applies first.
@@ -829,6 +830,7 @@ namespace RealSamm
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "REAL-SAMM";
             this.Resize += new System.EventHandler(this.RealSamm_Resize);
+            this.Load += new System.EventHandler(this.RealSamm_Resize);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.RealSamm_Closing);
             this.MouseWheel += new System.Windows.Forms.MouseEventHandler(this.mouseWheel);
             this.pnlControl.ResumeLayout(false);
@@ -2660,7 +2662,7 @@ namespace RealSamm
 		/// </summary>
 		private void menuLog_Click(object sender, System.EventArgs e)
 		{
-			if(mom.NFeed<=0 || mom.NFeed<=0 || mom.NElement<=0) return;
+			if(mom.NFeed<=0 || mom.NFreq<=0 || mom.NElement<=0) return;
 
 			string path = System.Windows.Forms.Application.StartupPath + @"\RealSamm.csv";
 			StreamWriter writer = null;
@@ -2710,7 +2712,7 @@ namespace RealSamm
 						// instead of minus infinity.
 						Sv = 20.0*System.Math.Log10(System.Math.Max(RL, 1.0E-6));
 
-						writer.WriteLine("{0}, {1:F1}, {2:F3}, {3:F3}, {4:F3}, {5:F3}, {6:F3}, {7:F3}",
+						writer.WriteLine("{0}, {1:G6}, {2:F3}, {3:F3}, {4:F3}, {5:F3}, {6:F3}, {7:F3}",
 							i+1, mom.Freq[j]*df, Rf, Xf, Gf, Bf, Sv, (1.0+RL)/(1.0-RL));
 					}
 				}

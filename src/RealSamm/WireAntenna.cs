@@ -525,12 +525,6 @@ namespace RealSamm
             // Normalizes against the input power so that |E|^2 comes out as a gain relative to an
             // isotropic radiator. Pin must be set for this frequency before this runs.
             double gn = this.Wavn[ifreq] / Math.Sqrt(8.0 * ETA * Math.PI * this.Pin[ifreq]);
-            if (this.ground)
-            {
-                // With ground only half space radiates, so the field is scaled by sqrt(0.5) to
-                // keep the power balance.
-                gn = gn * Math.Sqrt(0.5);
-            }
 
             ethf = Complex.Rmul(gn, ethf);
             ephf = Complex.Rmul(gn, ephf);

@@ -138,7 +138,29 @@ namespace RealSamm.Tests
                 Assert.Equal(36 + 3, Array.IndexOf(lines, ""));
                 Assert.StartsWith("給電点番号, 周波数[MHz], Rin[Ω], Xin[Ω]", lines[41]);
                 Assert.Equal(11, lines.Length - 42);
-                Assert.StartsWith("1, 300.0, ", lines[47]);
+                Assert.StartsWith("1, 300, ", lines[47]);
+            }
+        }
+
+        [Fact]
+        public void NumbersInGigahertzStayDistinctAndNoFrequencyWritesNothing()
+        {
+            string path = Ui.Beside("RealSamm.csv");
+            File.Delete(path);
+            using (Ui ui = SolverTests.Solved("3.0E+8,0,-1", "0,0", "0,0,-0.25,0,0,0.25,11,1,1,0,0,0,0"))
+            {
+                ui.Answer(Ui.Ok);
+                ui.Click("menuLog");
+                Assert.False(File.Exists(path));
+                Assert.Empty(ui.Shown);
+            }
+            using (Ui ui = SolverTests.Solved("3.0E+8,6.0E+7,6", "0,0", "0,0,-0.25,0,0,0.25,11,1,1,0,0,0,0"))
+            {
+                ui.Set("FreqUnit", 1);
+                ui.Click("menuLog");
+                string[] lines = File.ReadAllLines(path, System.Text.Encoding.Default);
+                for (int j = 0; j <= 6; j++)
+                    Assert.StartsWith("1, " + (0.27 + 0.01 * j).ToString("G6") + ", ", lines[42 + j]);
             }
         }
 
