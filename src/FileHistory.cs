@@ -13,7 +13,7 @@ public class FileHistory
 
 	private MenuItem[] mnuHist;
 	private string[] strHist;
-	private static int num = 0;
+	private int num = 0;
 	
 	public FileHistory(string path, int maxhist)
 	{

@@ -72,10 +72,8 @@ namespace RealSamm
 			if(n > 0){
 				for(i=0; i<menuFile.Count && i<n; i++){
 					file = (string)nameFile[n-1-i];
-					// Shows the component at index 3 or the last one if the path is shorter; for
-					// "C:\a\b\c\d.sam" that is "c".
+					// Shows the last component, the file name; for "C:\a\b\c\d.sam" that is "d.sam".
 					j = file.Split(delimiter).Length-1;
-					if(j > 3) j = 3;
 					((MenuItem)menuFile[i]).Text = file.Split(delimiter)[j];
 					((MenuItem)menuFile[i]).Visible = true;
 				}

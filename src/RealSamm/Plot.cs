@@ -11,7 +11,6 @@ namespace RealSamm
 		private void PlotPattern(Graphics g, int id){
 			string[] plane = {"X面", "Y面", "Z面"};
 			string[] comp = ((Axis==false)?new string[]{"Eθ", "Eφ"}:new string[]{"主軸", "副軸"});
-			Pen[] pens = {new Pen(Color.Red, 2), new Pen(Color.Blue, 2)};
 			Brush[] brushes = {Brushes.Red, Brushes.Blue};
 			string unit = ((dBd==false)?"[dBi]":"[dBd]");
 			double offset = ((dBd==false)?0.0:2.15);
@@ -29,6 +28,7 @@ namespace RealSamm
 			g.DrawString((id==0)?"Y":"X", this.Font, Brushes.Black, cx+rr+2, cy-6);
 			g.DrawString((id==2)?"Y":"Z", this.Font, Brushes.Black, cx-4, cy-rr-14);
 			if(mom.NElement<=0 || mom.NFreq<=0 || mom.NFeed<=0 || mom.GdB==null) return;
+			Pen[] pens = {new Pen(Color.Red, 2), new Pen(Color.Blue, 2)};
 
 			int ndiv = mom.GdB.GetLength(2)-1;
 			int nr = Math.Max(NRdiv, 1);
@@ -68,6 +68,7 @@ namespace RealSamm
 				g.DrawString(comp[k], this.Font, brushes[k], 4, h-30+k*14);
 			}
 			g.DrawString("最大利得="+String.Format("{0:F2}", peak)+unit, this.Font, Brushes.Black, w-130, h-16);
+			foreach(Pen p in pens) p.Dispose();
 		}
 
 		/// <summary>
@@ -76,7 +77,6 @@ namespace RealSamm
 		private void PlotFreq(Graphics g, int id){
 			string[] title = {"入力インピーダンス[Ω]", "入力アドミッタンス[mS]", "反射損失[dB]", "VSWR"};
 			string[,] comp = {{"Rin", "Xin"}, {"Gin", "Bin"}, {"反射損失", ""}, {"VSWR", ""}};
-			Pen[] pens = {new Pen(Color.Red, 2), new Pen(Color.Blue, 2)};
 			Brush[] brushes = {Brushes.Red, Brushes.Blue};
 			int w = picPlot2.ClientSize.Width;
 			int h = picPlot2.ClientSize.Height;
@@ -86,6 +86,7 @@ namespace RealSamm
 			g.DrawString("周波数特性 "+title[id], this.Font, Brushes.Black, 28, 4);
 			g.DrawRectangle(Pens.Black, left, top, right-left, bottom-top);
 			if(mom.NElement<=0 || mom.NFreq<=0 || mom.NFeed<=0 || mom.Rin==null) return;
+			Pen[] pens = {new Pen(Color.Red, 2), new Pen(Color.Blue, 2)};
 
 			int nf = mom.NFreq;
 			int nc = ((id<2)?2:1);
@@ -166,6 +167,7 @@ namespace RealSamm
 				g.DrawString(comp[id,k]+"="+String.Format("{0:F2}", y[k,jc]), this.Font, brushes[k], 4+k*100, h-16);
 			}
 			g.DrawString(str, this.Font, Brushes.Black, w-100, h-16);
+			foreach(Pen p in pens) p.Dispose();
 		}
 	}
 }

@@ -1191,6 +1191,10 @@ namespace RealSamm
 
 			g.DrawString(Title, this.Font, Brushes.Black, 140, 5);
 
+			pen1.Dispose();
+			pen2.Dispose();
+			pen3.Dispose();
+			pen5.Dispose();
 		}
 
 		/// <summary>
@@ -1644,10 +1648,16 @@ namespace RealSamm
 					Radius = Convert.ToDouble(reader.ReadLine());
 					NEdiv = Convert.ToInt32(reader.ReadLine());
 				}
+				else throw new Exception("ファイル書式エラー");
 
 			}
 			catch(Exception e){
-				// A parse failure leaves the model partly loaded with the values read so far.
+				// A parse failure leaves the model partly loaded with the values read so far; wires
+				// after the failing line are not counted and become spare entries.
+				for(i=Wire.Length-1; i>=0 && Wire[i]==null; i--){
+					Wire[i] = new Wire();
+					NWire = System.Math.Min(NWire, i);
+				}
 				MessageBox.Show(e.Message, "入力エラー");
 			}
 			finally{

@@ -423,7 +423,7 @@ namespace RealSamm
         }
 
         /// <summary>
-        /// Shared by the feed and load boxes, so both groups are reset whenever either one changes.
+        /// Shared by the feed and load boxes; only the group whose box changed has its values reset.
         /// </summary>
         private void chk_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -433,12 +433,12 @@ namespace RealSamm
 
             // Setting Checked from code also fires this, so the caller must fill the feed and load
             // boxes after setting the check boxes.
-            txtFeed1.Text = "0";
+            if(sender==chkFeed) txtFeed1.Text = "0";
             txtFeed1.Enabled = iflg;
             lblF.Enabled = iflg;
             // A checked feed defaults to 1 V with a zero imaginary part; the caller rejects a zero
             // real voltage.
-            txtFeed0.Text = ((iflg) ? "1" : "");
+            if(sender==chkFeed) txtFeed0.Text = ((iflg) ? "1" : "");
             txtFeed0.Enabled = iflg;
             lblFeed.Enabled = iflg;
             lblV.Enabled = iflg;
@@ -447,10 +447,10 @@ namespace RealSamm
 
             // Load boxes start empty, so an unedited load makes the caller's number conversion
             // fail on OK.
-            txtLoad1.Text = "";
+            if(sender==chkLoad) txtLoad1.Text = "";
             txtLoad1.Enabled = iflg;
             lblR.Enabled = iflg;
-            txtLoad0.Text = "";
+            if(sender==chkLoad) txtLoad0.Text = "";
             txtLoad0.Enabled = iflg;
             lblLoad.Enabled = iflg;
         }

@@ -117,6 +117,7 @@ namespace RealSamm
             // grpFreq
             // 
             this.grpFreq.Controls.Add(this.lblCFreq);
+            this.grpFreq.Controls.Add(this.txtCFreq);
             this.grpFreq.Controls.Add(this.chkFreq);
             this.grpFreq.Controls.Add(this.lblWFreq);
             this.grpFreq.Controls.Add(this.txtWFreq);
@@ -124,7 +125,7 @@ namespace RealSamm
             this.grpFreq.Controls.Add(this.txtFreqDiv);
             this.grpFreq.Location = new System.Drawing.Point(40, 56);
             this.grpFreq.Name = "grpFreq";
-            this.grpFreq.Size = new System.Drawing.Size(328, 80);
+            this.grpFreq.Size = new System.Drawing.Size(328, 100);
             this.grpFreq.TabIndex = 0;
             this.grpFreq.TabStop = false;
             this.grpFreq.Text = "周波数[MHz]";
@@ -158,7 +159,7 @@ namespace RealSamm
             // 
             // lblGround
             // 
-            this.lblGround.Location = new System.Drawing.Point(40, 144);
+            this.lblGround.Location = new System.Drawing.Point(40, 40);
             this.lblGround.Name = "lblGround";
             this.lblGround.Size = new System.Drawing.Size(88, 16);
             this.lblGround.TabIndex = 4;
@@ -170,6 +171,7 @@ namespace RealSamm
             this.grpRadius.Controls.Add(this.lblGround);
             this.grpRadius.Controls.Add(this.chkGround);
             this.grpRadius.Controls.Add(this.txtGround);
+            this.grpRadius.Controls.Add(this.txtRadius);
             this.grpRadius.Controls.Add(this.lblDiv);
             this.grpRadius.Controls.Add(this.txtDiv);
             this.grpRadius.Location = new System.Drawing.Point(40, 160);
@@ -254,7 +256,7 @@ namespace RealSamm
             // 
             // txtGround
             // 
-            this.txtGround.Location = new System.Drawing.Point(144, 144);
+            this.txtGround.Location = new System.Drawing.Point(144, 40);
             this.txtGround.Name = "txtGround";
             this.txtGround.Size = new System.Drawing.Size(128, 19);
             this.txtGround.TabIndex = 5;
@@ -263,7 +265,7 @@ namespace RealSamm
             // 
             // txtRadius
             // 
-            this.txtRadius.Location = new System.Drawing.Point(144, 168);
+            this.txtRadius.Location = new System.Drawing.Point(144, 16);
             this.txtRadius.Name = "txtRadius";
             this.txtRadius.Size = new System.Drawing.Size(128, 19);
             this.txtRadius.TabIndex = 1;
@@ -272,7 +274,7 @@ namespace RealSamm
             // 
             // txtDiv
             // 
-            this.txtDiv.Location = new System.Drawing.Point(144, 192);
+            this.txtDiv.Location = new System.Drawing.Point(144, 64);
             this.txtDiv.Name = "txtDiv";
             this.txtDiv.Size = new System.Drawing.Size(128, 19);
             this.txtDiv.TabIndex = 4;

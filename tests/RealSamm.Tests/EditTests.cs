@@ -64,6 +64,16 @@ namespace RealSamm.Tests
                 Assert.True(ui.W<bool>(0, "iload"));
                 Assert.Equal(-20, ui.W(0, "load", 1));
             }
+            using (frmEdit2 d = new frmEdit2())
+            {
+                d.chkFeed.Checked = true;
+                d.txtFeed0.Text = "2";
+                d.chkLoad.Checked = true;
+                Assert.Equal("2", d.txtFeed0.Text);
+                d.txtLoad0.Text = "50";
+                d.chkFeed.Checked = false;
+                Assert.Equal("50", d.txtLoad0.Text);
+            }
         }
 
         [Fact]
@@ -137,6 +147,9 @@ namespace RealSamm.Tests
                 using (frmMisc d = new frmMisc())
                     Assert.Equal(4, Help(ui, d).Split(new[] { "説明|[" }, StringSplitOptions.None).Length - 1);
             }
+            using (frmMisc2 d = new frmMisc2())
+                foreach (Control c in new Control[] { d.txtCFreq, d.txtFreqDiv, d.txtGround, d.txtRadius, d.txtDiv })
+                    Assert.True(c.Parent != null && c.Parent.ClientRectangle.Contains(c.Bounds), c.Name);
         }
 
         [Fact]
