@@ -74,8 +74,8 @@ namespace RealSamm
         // Set Frequency
         public void setFreq(double fstart, double fend, int fdiv)
         {
-            double from, to, df;
-            int fnum, i;
+            double df;
+            int i;
 
             if (fdiv < 0)
             {
@@ -87,15 +87,12 @@ namespace RealSamm
             this.NFreq = fdiv + 1;
             this.Freq = new double[this.NFreq];
 
-            from = fstart;
-            to = fend;
-            fnum = this.NFreq;
             // With a single point the step is zero and the sweep is just fstart. Example: 100e6 to
             // 200e6 with fdiv = 4 gives a step of 25e6 and the points 100, 125, 150, 175, 200 MHz.
-            df = (fnum > 1) ? (to - from) / (double)(fnum - 1) : 0.0;
+            df = (this.NFreq > 1) ? (fend - fstart) / (this.NFreq - 1) : 0.0;
             for (i = 0; i < this.NFreq; i++)
             {
-                this.Freq[i] = from + (double)i * df;
+                this.Freq[i] = fstart + i * df;
             }
         }
 
@@ -387,9 +384,9 @@ namespace RealSamm
             // div + 1 points per plane, so the first and last points (0 and 360 degrees) both
             // appear. Gain kinds: 0 theta part, 1 phi part, 2 major axis, 3 minor axis of the
             // polarization ellipse.
-            GdB = new double[3, 4, div + 1];//[3 plane][xy,yz,zx,global][angle]
+            GdB = new double[3, 4, div + 1];//[3 plane][4 gain kind][angle]
             // Angular step in degrees; for example div = 36 gives 10 degree steps.
-            double delta = 360.0 / (double)div, PHS, THS;
+            double delta = 360.0 / div, THS, PHS;
             double[] gain = new double[4];
 
             // Excitation carrier frequency
@@ -401,22 +398,22 @@ namespace RealSamm
                 {
                     if (j == 0)
                     {
-                        PHS = (double)i * delta;
-                        THS = 90.0;
+                        THS = i * delta;
+                        PHS = 90.0;
                     }
                     else if (j == 1)
                     {
-                        PHS = (double)i * delta;
-                        THS = 0.0;
+                        THS = i * delta;
+                        PHS = 0.0;
                     }
                     else
                     {
-                        PHS = 90.0;
-                        THS = (double)i * delta;
+                        THS = 90.0;
+                        PHS = i * delta;
                     }
 
                     // Far-field 
-                    this.FarField(index_freq, PHS, THS, gain);
+                    this.FarField(index_freq, THS, PHS, gain);
 
                     for (int k = 0; k < 4; k++)
                     {
