@@ -94,7 +94,7 @@ namespace RealSamm
 			for(int j=0; j<nf; j++){
 				double Rf = mom.Rin[0,j];
 				double Xf = mom.Xin[0,j];
-				double RL = Math.Sqrt(((Rf-Z0)*(Rf-Z0)+Xf*Xf)/((Rf+Z0)*(Rf+Z0)+Xf*Xf));
+				double Gamma = Math.Sqrt(((Rf-Z0)*(Rf-Z0)+Xf*Xf)/((Rf+Z0)*(Rf+Z0)+Xf*Xf));
 				if(id==0){
 					y[0,j] = Rf;
 					y[1,j] = Xf;
@@ -104,10 +104,10 @@ namespace RealSamm
 					y[1,j] = -Xf/(Rf*Rf+Xf*Xf)*1.0E3;
 				}
 				else if(id==2){
-					y[0,j] = 20.0*Math.Log10(Math.Max(RL, 1.0E-6));
+					y[0,j] = 20.0*Math.Log10(Math.Max(Gamma, 1.0E-6));
 				}
 				else{
-					y[0,j] = (1.0+RL)/(1.0-RL);
+					y[0,j] = (1.0+Gamma)/(1.0-Gamma);
 				}
 			}
 

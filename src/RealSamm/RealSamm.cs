@@ -1183,7 +1183,7 @@ namespace RealSamm
 							size = 2;
 							pen = pen4;
 						}
-						double r = (double)(i)/(double)i2;
+						double r = (double)i/i2;
 						PlotSquare(g, pen, (float)(x1+(x2-x1)*r), (float)(y1+(y2-y1)*r), (float)size);
 					}
 				}
@@ -1932,7 +1932,7 @@ namespace RealSamm
 		{
 			// Only the sign of the step count is used: each notch zooms in or out by a factor of
 			// 1.1.
-			int dt = Convert.ToInt32((e.Delta*SystemInformation.MouseWheelScrollLines/120));
+			int dt = e.Delta*SystemInformation.MouseWheelScrollLines/120;
 			Zoom *= ((dt>0)?11.0/10.0:10.0/11.0);
 			int size_x = picGeom.ClientSize.Width;
 			int size_y = picGeom.ClientSize.Height;
@@ -2516,7 +2516,7 @@ namespace RealSamm
 		{
 			Wire wr;
 			double gnd;
-			int b2, tick;
+			int tickEnd, tick;
 
 			/* clear */
 			mom = new MOM();
@@ -2581,8 +2581,8 @@ namespace RealSamm
 			NCalc++;
 			sbp6.Text = "計算回数="+NCalc;
 
-			b2 = System.Environment.TickCount;
-			sbp7.Text = "計算時間[秒]="+String.Format("{0:F2}", (b2-tick)/1000.0);
+			tickEnd = System.Environment.TickCount;
+			sbp7.Text = "計算時間[秒]="+String.Format("{0:F2}", (tickEnd-tick)/1000.0);
 
 			this.Cursor = Cursors.Default;
 
@@ -2699,7 +2699,7 @@ namespace RealSamm
 				}
 				writer.WriteLine();
 
-				double Rf, Xf, Gf, Bf, Sv, RL;
+				double Rf, Xf, Gf, Bf, RL, Gamma;
 				string sf = ((FreqUnit==0)?"[MHz]":"[GHz]");
 				double df = ((FreqUnit==0)?1.0E-6:1.0E-9);
 
@@ -2715,15 +2715,15 @@ namespace RealSamm
 						Gf = Rf/(Rf*Rf+Xf*Xf)*1.0E3;
 						Bf = -Xf/(Rf*Rf+Xf*Xf)*1.0E3;
 						
-						// RL is the magnitude of the reflection coefficient against Z0; example:
+						// Gamma is the magnitude of the reflection coefficient against Z0; example:
 						// R=100, X=0, Z0=50 gives 1/3.
-						RL = System.Math.Sqrt(((Rf-Z0)*(Rf-Z0)+Xf*Xf)/((Rf+Z0)*(Rf+Z0)+Xf*Xf));
+						Gamma = System.Math.Sqrt(((Rf-Z0)*(Rf-Z0)+Xf*Xf)/((Rf+Z0)*(Rf+Z0)+Xf*Xf));
 						// Limited to 1e-6 before the logarithm so a perfect match prints -120 dB
 						// instead of minus infinity.
-						Sv = 20.0*System.Math.Log10(System.Math.Max(RL, 1.0E-6));
+						RL = 20.0*System.Math.Log10(System.Math.Max(Gamma, 1.0E-6));
 
 						writer.WriteLine("{0}, {1:G6}, {2:F3}, {3:F3}, {4:F3}, {5:F3}, {6:F3}, {7:F3}",
-							i+1, mom.Freq[j]*df, Rf, Xf, Gf, Bf, Sv, (1.0+RL)/(1.0-RL));
+							i+1, mom.Freq[j]*df, Rf, Xf, Gf, Bf, RL, (1.0+Gamma)/(1.0-Gamma));
 					}
 				}
 			}
